@@ -106,7 +106,7 @@ namespace ZenriVel.MediaPlayer
             set
             {
                 if (mediaElement is { } media)
-                    media.Volume = Math.Clamp(value, 0, 100) / 100d;
+                    media.Volume = Math.Max(0, Math.Min(100, value)) / 100d;
             }
         }
 
