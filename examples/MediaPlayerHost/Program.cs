@@ -44,6 +44,10 @@ namespace MediaPlayerHost
             Play(file);
         }
 
+        /// <summary>
+        /// Kept out of the click handler, so the prompt still opens where the player's WPF types
+        /// cannot be loaded.
+        /// </summary>
         private async void Play(string file)
         {
             player ??= new FormMediaPlayer(this);
