@@ -38,10 +38,10 @@ namespace ZenriVel.MediaPlayer
             };
 
             // Create the MediaElement control.
-            var video = mediaElement = new MediaElement();
+            mediaElement = new MediaElement();
 
             // Assign the MediaElement control as the host control's child.
-            elementHost.Child = video;
+            elementHost.Child = mediaElement;
 
             // Add the ElementHost control to the form's
             // collection of child controls.
